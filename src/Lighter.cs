@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Declares no members, so it behaves exactly like InteractibleItemController.
+/// </summary>
+public class Lighter : InteractibleItemController
+{
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Declares no members, so attaching it adds no behaviour to an object.
+/// </summary>
+public class WrapLineBreak  : MonoBehaviour{
+}
