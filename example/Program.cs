@@ -32,8 +32,9 @@ while (running)
         case "title": buttons.TitleScreen_Btn(); break;
         default: Console.WriteLine("Unknown command: " + command); Console.WriteLine(Menu); continue;
     }
-    Console.WriteLine("Scene: " + SceneManager.GetActiveScene().name);
-    if (SceneManager.GetActiveScene().name == "Day0")
+    var scene = SceneManager.GetActiveScene().name;
+    Console.WriteLine("Scene: " + scene);
+    if (scene == "Day0")
         PlayChapter();
     if (running)
         Console.WriteLine(Menu);
