@@ -269,7 +269,7 @@ public class HomeChapter1 : SugarStory
         { yield return lineBreak(); }
         { yield return text((StoryVar)"You zip the bag closed, throw it over your shoulder, and "); }
         { yield return link(@"run to the pod.", @"run to the pod.", null); }
-        { yield return text((StoryVar)"  to the pod."); }
+        { yield return text((StoryVar)" "); }
         { yield return lineBreak(); }
     }
     

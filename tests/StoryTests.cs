@@ -69,6 +69,14 @@ public class StoryTests
 
         Assert.Equal((StoryVar)"cactus", second.Vars["packed"]);
         Assert.False(second.Vars.ContainsKey("onlyFirst"));
+
+        second.Vars["packed"] = (StoryVar)"flashlight";
+        synchronizer.SendMessage("Update");
+        second.Vars["packed"] = (StoryVar)"book";
+        synchronizer.SendMessage("Update");
+
+        Assert.Equal((StoryVar)"book", first.Vars["packed"]);
+        Assert.Equal((StoryVar)"book", second.Vars["packed"]);
     }
 
     [Fact]

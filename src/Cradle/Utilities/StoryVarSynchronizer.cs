@@ -64,9 +64,13 @@ namespace Cradle.Utilities
                 foreach (var kvp in _changes)
                 {
                     // A change is copied only to stories that already define that key; no new
-                    // variables are added.
+                    // variables are added. The snapshot takes the copied value too, so next frame
+                    // does not count it as a change of this story.
                     if (story.Vars.ContainsKey(kvp.Key))
+                    {
                         story.Vars[kvp.Key] = kvp.Value;
+                        _previousValues[story][kvp.Key] = kvp.Value;
+                    }
                 }
             }
         }
